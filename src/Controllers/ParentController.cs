@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Web.Http;
+using WebApplicationFyp.Models;
+
+namespace WebApplicationFyp.Controllers
+{
+    public class ParentController : ApiController
+    {
+        Database1Entities db = new Database1Entities();
+        public IQueryable<ParentDTO> Get()
+        {
+            return db.Parents.Select(x => new ParentDTO() {
+                Name =x.Name,
+                Pid =x.Pid,
+                Number =x.Number,
+                Email =x.Email,
+                Password =x.Password });
+        }
+
+        public IQueryable<ParentDTO> Get(int id)
+        {
+            return db.Parents.Where(x => x.Number == id).Select(x =>
+            new ParentDTO()
+            {
+                Name = x.Name,
+                Pid = x.Pid,
+                Number = x.Number,
+                Email = x.Email,
+                Password = x.Password
+            });
+        }
+
+        public void Post(Parent p)
+        {
+        }
+
+        public void Put(int id, Parent p)
+        {
+            Parent parent = db.Parents.Find(id);
+            parent.Email = p.Email;
+            parent.Password = p.Password;
+            parent.Name = p.Name;
+            parent.Number = p.Number;
+
+            db.SaveChanges();
+
+        }
+
+        public void Delete(int id)
+        {
+            Parent parent = db.Parents.Find(id);
+            db.Parents.Remove(parent);
+            db.SaveChanges();
+        }
+    }
+}
