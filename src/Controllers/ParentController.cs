@@ -34,6 +34,12 @@ namespace WebApplicationFyp.Controllers
 
         public void Post(Parent p)
         {
+            Parent parent = db.Parents.FirstOrDefault(x => x.Number == p.Number);
+            if (parent == null)
+            {
+                db.Parents.Add(p);
+                db.SaveChanges();
+            }
         }
 
         public void Put(int id, Parent p)

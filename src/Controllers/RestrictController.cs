@@ -38,10 +38,16 @@ namespace WebApplicationFyp.Controllers
 
         public void Put(int id, [FromBody] string value)
         {
+            Restriction restriction = db.Restrictions.Find(id);
+            restriction.RestrictedArea = value;
+            db.SaveChanges();
         }
 
         public void Delete(int id)
         {
+            Restriction restriction = db.Restrictions.Find(id);
+            db.Restrictions.Remove(restriction);
+            db.SaveChanges();
         }
     }
 }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="WebApplicationFyp.WebApiApplication" Language="C#" %>

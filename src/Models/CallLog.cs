@@ -1,0 +1,7 @@
+namespace WebApplicationFyp.Models
+{
+    public class CallLog
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WebApplicationFyp.Models
+{
+    public class Location
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WebApplicationFyp.Models
+{
+    public class MessageLog
+    {
+        public int Id { get; set; }
+    }
+}
