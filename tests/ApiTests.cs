@@ -67,6 +67,7 @@ namespace Tests
             Send(HttpMethod.Post, "parent", "{Name:'Bilal',Number:3001}");
             int pid = (int)Send(HttpMethod.Get, "parent").Single(x => (int)x["Number"] == 3001)["Pid"];
             Assert.Equal("Asad", (string)Send(HttpMethod.Get, "parent/3001").Single()["Name"]);
+            Assert.DoesNotContain("Password", Send(HttpMethod.Get, "parent").ToString() + Send(HttpMethod.Get, "parent/3001"));
             Send(HttpMethod.Put, "parent/" + pid, "{Name:'Omar',Number:3002,Email:'o@b.pk'}");
             Assert.Equal("Omar", (string)Send(HttpMethod.Get, "parent/3002").Single()["Name"]);
             Send(HttpMethod.Delete, "parent/" + pid);

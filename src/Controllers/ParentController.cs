@@ -15,8 +15,7 @@ namespace WebApplicationFyp.Controllers
                 Name =x.Name,
                 Pid =x.Pid,
                 Number =x.Number,
-                Email =x.Email,
-                Password =x.Password });
+                Email =x.Email });
         }
 
         public IQueryable<ParentDTO> Get(int id)
@@ -27,8 +26,7 @@ namespace WebApplicationFyp.Controllers
                 Name = x.Name,
                 Pid = x.Pid,
                 Number = x.Number,
-                Email = x.Email,
-                Password = x.Password
+                Email = x.Email
             });
         }
 

@@ -6,7 +6,6 @@ namespace WebApplicationFyp.Models
         public string Name { get; set; }
         public int Number { get; set; }
         public string Email { get; set; }
-        public string Password { get; set; }
     }
 
     public class Parent
