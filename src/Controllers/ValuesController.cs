@@ -27,7 +27,7 @@ namespace WebApplicationFyp.Controllers
         }
 
 
-        public IQueryable<ChildDTO> GetcHILD(int id)
+        public IQueryable<ChildDTO> GetChild(int id)
         {
             return db.Children.Where(x => x.Cid == id).Select(x =>
             new ChildDTO()
