@@ -42,8 +42,8 @@ namespace WebApplicationFyp.Controllers
 
          public void Post(Child c)
         {
-            Child children = db.Children.FirstOrDefault(x => x.Number.Equals(c.Number));
-            if(children == null)
+            Child child = db.Children.FirstOrDefault(x => x.Number.Equals(c.Number));
+            if(child == null)
                 {
                 db.Children.Add(c);
                 db.SaveChanges();
@@ -53,10 +53,10 @@ namespace WebApplicationFyp.Controllers
 
         public void Put(int id, Child c)
         {
-            Child children = db.Children.Find(id);
-            children.Name = c.Name;
-            children.Number = c.Number;
-            children.Status = c.Status;
+            Child child = db.Children.Find(id);
+            child.Name = c.Name;
+            child.Number = c.Number;
+            child.Status = c.Status;
 
             db.SaveChanges();
 
@@ -64,8 +64,8 @@ namespace WebApplicationFyp.Controllers
 
         public void Delete(int id)
         {
-            Child children = db.Children.Find(id);
-            db.Children.Remove(children);
+            Child child = db.Children.Find(id);
+            db.Children.Remove(child);
             db.SaveChanges();
         }
     }
